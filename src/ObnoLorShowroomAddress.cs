@@ -1,0 +1,17 @@
+namespace Obsalin
+{
+    public class ObnoLorShowroomAddress
+    {
+        public string Pincode { get; set; }
+        public string addressLine1 { get; set; }
+        public string addressLine2 { get; set; }
+        public string locality { get; set; }
+        public string City { get; set; }
+        public string state { get; set; }
+        /// <summary>
+        /// Coordinates are kept as text, so callers must parse them before numeric use.
+        /// </summary>
+        public string latitude { get; set; }
+        public string longitude { get; set; }
+    }
+}
