@@ -3,7 +3,10 @@ using Newtonsoft.Json;
 using Obsalin;
 using Sunny.UI;
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Text;
 using System.Timers;
 using System.Windows.Forms;
 
@@ -12,6 +15,22 @@ namespace Obsalin {
   /// Form untuk ObnoLor
   /// </summary>
   public partial class FrmObnoLor : FrmWithCallBack {
+    AppSession Session;
+    LeadResult Result;
+    readonly Random Rnd = new Random();
+
+    public FrmObnoLor(AppSession session) {
+      InitializeComponent();
+      Session = session;
+      Result = new LeadResult { Datas = session.Results, Logs = session.Logs };
+      Text = Session.Name;
+      BtnProses.Text = BaseConfig<ButtonTexts>.Current.Start;
+      SetIgnoredRequest();
+    }
+
+    public static string SessionFile(string code) {
+      return Path.Combine(Application.StartupPath, code + ".json");
+    }
 
     private void LastStarted() {
       BtnContinue.Visible = false;
@@ -68,8 +87,64 @@ namespace Obsalin {
 
       timerSaveSetting.Enabled = false;
       timerSaveToDb.Enabled = false;
-      Session.LastUpdate = System.DateTime.Now;
+      Session.LastUpdate = System.DateTime.UtcNow;
       SaveSession(false);
+    }
+
+    private void BtnProses_Click(object sender, EventArgs e) {
+      if (Session.IsProcessing) {
+        DelayWaitingLoad();
+        Get();
+      } else {
+        Progres.Value = 0;
+        Progres.Maximum = Session.Targets.Count;
+        LastStarted();
+      }
+    }
+
+    private void BtnOtherOptions_Click(object sender, EventArgs e) {
+      using (var frm = new FrmObnoLorSetting(Session)) frm.ShowDialog(this);
+    }
+
+    private void GetDetail() {
+      if (Session.Targets.Count == 0) {
+        Get();
+        return;
+      }
+      var url = Session.Targets[0].Url;
+      Session.Targets.RemoveAt(0);
+      try {
+        using (var web = new WebClient { Encoding = Encoding.UTF8 }) {
+          var user = JsonConvert.DeserializeObject<ObnoLorUser>(web.DownloadString(url)).data;
+          if (Session.Cfg.IsSaveOnlyHasPhone && string.IsNullOrEmpty(user.phone)) {
+            Session.JmlIgnored++;
+          } else {
+            Result.Datas.Add(new Lead { Id = user.id, Name = user.name, Phone = user.phone, Url = url });
+            Session.JmlInsert++;
+          }
+        }
+      } catch (Exception err) {
+        Result.Logs.Add(new Log { Message = url + ": " + err.Message });
+      }
+      IncrementProgress();
+      Waiting.Visible = true;
+      TimerWaiting.Interval = Math.Max(1, Rnd.Next(Session.Cfg.IntervalDetailMin, Session.Cfg.IntervalDetailMax + 1) * 1000);
+      TimerWaiting.Start();
+    }
+
+    private void TimerWaiting_Tick(object sender, EventArgs e) {
+      DelayWaitingLoad();
+      GetDetail();
+    }
+
+    private void timerSaveSetting_Tick(object sender, EventArgs e) {
+      SaveSession(false);
+    }
+
+    private void SaveSession(bool showMessage) {
+      Session.SetData(Result.Datas, Result.Logs);
+      File.WriteAllText(SessionFile(Session.Code), JsonConvert.SerializeObject(Session, Formatting.Indented));
+      if (showMessage) MessageBox.Show(this, "Saved: " + SessionFile(Session.Code));
     }
   }
 }
