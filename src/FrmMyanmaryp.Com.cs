@@ -68,7 +68,7 @@ namespace Obsalin {
       Progres.Value++;
     }
 
-    private void Get() {
+    private void StopProcess() {
       Session.IsProcessing = false;
       Session.IsStopScroll = true;
       Progres.Visible = false;
@@ -94,7 +94,7 @@ namespace Obsalin {
     private void BtnProses_Click(object sender, EventArgs e) {
       if (Session.IsProcessing) {
         DelayWaitingLoad();
-        Get();
+        StopProcess();
       } else {
         Progres.Value = 0;
         Progres.Maximum = Session.Targets.Count;
@@ -108,7 +108,7 @@ namespace Obsalin {
 
     private void GetDetail() {
       if (Session.Targets.Count == 0) {
-        Get();
+        StopProcess();
         return;
       }
       var url = Session.Targets[0].Url;
